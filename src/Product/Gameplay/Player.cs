@@ -7,7 +7,7 @@ using Zaltarex.Audio;
 using Zaltarex.Configuration;
 using Zaltarex.GameState;
 using Zaltarex.Gameplay;
-using Zaltarex.Ui;
+using Zaltarex.UI;
 using Zaltarex.Utils;
 using UnityEngine;
 
