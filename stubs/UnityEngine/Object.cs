@@ -100,7 +100,8 @@ namespace UnityEngine
             }
         }
 
-        // Calls the method of that name, public or not, on every component that has one.
+        // Calls the method of that name and those parameters, public or not, on every component that
+        // has one.
         public void SendMessage(string methodName, params object[] arguments)
         {
             foreach (Component component in components.ToArray())
@@ -112,7 +113,7 @@ namespace UnityEngine
         private static void Send(Component component, string methodName, params object[] arguments)
         {
             MethodInfo method = component.GetType().GetMethod(methodName,
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.GetTypeArray(arguments));
             if (method == null)
             {
                 return;
