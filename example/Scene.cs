@@ -27,6 +27,7 @@ namespace Example
         public readonly SkeletonAnimation skeleton;
         public readonly Enemy undead;
         public readonly Enemy orc;
+        public readonly Collider2D orcHitbox;
 
         private readonly List<GameObject> objects = new List<GameObject>();
         private readonly List<Collider2D> colliders = new List<Collider2D>();
@@ -91,7 +92,8 @@ namespace Example
             GameObject hitbox = Create("Orc Hitbox");
             hitbox.transform.position = orcObject.transform.position;
             hitbox.AddComponent<CollisionRelayer>().relayTo = orcObject;
-            colliders.Add(hitbox.AddComponent<CircleCollider2D>());
+            orcHitbox = hitbox.AddComponent<CircleCollider2D>();
+            colliders.Add(orcHitbox);
 
             GameObject gameObject = Create("Game");
             game = gameObject.AddComponent<GameImpl>();
@@ -154,12 +156,20 @@ namespace Example
                 }
                 else if (contacts.Add(collider))
                 {
-                    player.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D { collider = collider });
+                    Collide(collider);
                 }
             }
 
             Send("Update");
             skeleton.Update(Step);
+        }
+
+        /// <summary>
+        /// The engine's report of the ball's first touch of a collider.
+        /// </summary>
+        public void Collide(Collider2D collider)
+        {
+            player.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D { collider = collider });
         }
 
         private void Send(string message)
