@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Example;
 using Product.Gameplay;
@@ -20,6 +21,15 @@ namespace Tests
             var scene = new Scene();
             scene.Load();
             return scene;
+        }
+
+        public static void StepUntil(Scene scene, Func<bool> done)
+        {
+            for (int step = 0; step < 1000 && !done(); step++)
+            {
+                scene.FixedStep();
+            }
+            Assert.True(done());
         }
 
         public static HealthTrigger Health(Component entity) => entity.GetComponent<HealthTrigger>();
