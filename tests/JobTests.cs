@@ -59,6 +59,11 @@ namespace Tests
             Assert.Equal("Stand", Animation(scene));
             Assert.True(scene.skeleton.state.GetCurrent(0).Loop);
             Assert.True(IsMyTurn(scene));
+
+            Health(player).Damage(500);
+            player.ResetEntity();
+            Assert.True(player.isAlive);
+            Assert.Equal(100, Health(player).Health);
         }
 
         [Fact]
