@@ -202,7 +202,7 @@ namespace Example
 
         private static InventoryManager.InventoryItem Item(string name, string slot, params (ItemBonus bonus, float value)[] bonuses)
         {
-            var item = new InventoryManager.InventoryItem { name = name, slot = slot, attachment = name.ToLowerInvariant().Replace(' ', '-') };
+            var item = new InventoryManager.InventoryItem { slot = slot, attachment = name.ToLowerInvariant().Replace(' ', '-') };
             item.bonuses = Array.ConvertAll(bonuses, bonus => new InventoryManager.MagicalBonus { bonus = bonus.bonus, value = bonus.value });
             return item;
         }

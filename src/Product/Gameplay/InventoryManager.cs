@@ -13,7 +13,6 @@ namespace Product.Gameplay
         [Serializable]
         public class InventoryItem
         {
-            public string name;
             /// <summary>
             /// The skeleton slot that the item is worn on, and the attachment that shows it there.
             /// </summary>
