@@ -83,15 +83,14 @@ namespace Example
                 Skill(hero, SkillType.LifeSteal, Player.Boost.HealthSteal, ConfigAttribute.StealPercent)
             };
 
-            undead = CreateEnemy("Skeleton Warrior", new Vector3(3, 0, 0), 30, Enemy.EnemyClass.Undead).GetComponent<Enemy>();
+            undead = CreateEnemy("Skeleton Warrior", new Vector3(3, 0, 0), 30, Enemy.EnemyClass.Undead);
             undead.gameObject.AddComponent<StunnableEntityDecorator>().defaultStunTime = 1;
             colliders.Add(undead.gameObject.AddComponent<CircleCollider2D>());
             // The orc's collider is a hitbox of its own that relays its hits to the orc.
-            GameObject orcObject = CreateEnemy("Orc", new Vector3(6, -3, 0), 40, Enemy.EnemyClass.Regular);
-            orc = orcObject.GetComponent<Enemy>();
+            orc = CreateEnemy("Orc", new Vector3(6, -3, 0), 40, Enemy.EnemyClass.Regular);
             GameObject hitbox = Create("Orc Hitbox");
-            hitbox.transform.position = orcObject.transform.position;
-            hitbox.AddComponent<CollisionRelayer>().relayTo = orcObject;
+            hitbox.transform.position = orc.transform.position;
+            hitbox.AddComponent<CollisionRelayer>().relayTo = orc.gameObject;
             orcHitbox = hitbox.AddComponent<CircleCollider2D>();
             colliders.Add(orcHitbox);
 
@@ -190,14 +189,15 @@ namespace Example
             return gameObject;
         }
 
-        private GameObject CreateEnemy(string name, Vector3 position, int hp, Enemy.EnemyClass enemyClass)
+        private Enemy CreateEnemy(string name, Vector3 position, int hp, Enemy.EnemyClass enemyClass)
         {
             GameObject gameObject = Create(name);
             gameObject.layer = EnemyLayer;
             gameObject.transform.position = position;
             gameObject.AddComponent<HealthTrigger>().maxHp.Value = hp;
-            gameObject.AddComponent<Enemy>().enemyClass = enemyClass;
-            return gameObject;
+            var enemy = gameObject.AddComponent<Enemy>();
+            enemy.enemyClass = enemyClass;
+            return enemy;
         }
 
         private static InventoryManager.InventoryItem Item(string name, string slot, params (ItemBonus bonus, float value)[] bonuses)
