@@ -113,7 +113,9 @@ namespace Tests
             player.AddBoost("DamageBoost", 0.5f, 1, () => events.Add("boost over"));
             player.OnPlayerFinishAction += () => events.Add("finished");
 
-            scene.Flick(new Vector2(0, 2));
+            player.OnBeginDrag();
+            player.LaunchPlayer(new Vector2(0, 2));
+            StepUntil(scene, () => player.SqrSpeed == 0 && scene.skeleton.state.GetCurrent(0).Loop);
 
             Assert.Equal(new[] { "boost over", "finished", "Stop" }, events.GetRange(0, 3));
             Assert.Equal(0, player.GetBoostValue(Player.Boost.DamageBoost));
@@ -160,7 +162,7 @@ namespace Tests
             player.AddBoost("DamageBoost", 0.25f, 1);
             player.AddBoost("SpeedBoost", 1, 0);
             Assert.Equal(0.75f, player.GetBoostValue(Player.Boost.DamageBoost));
-            Assert.Equal(0, player.GetBoostValue(Player.Boost.SpeedBoost));
+            Assert.Equal(1, player.GetBoostValue(Player.Boost.SpeedBoost));
             player.AddBoost("DamageBoost", -3, 1);
             Assert.Equal(-1, player.GetBoostValue(Player.Boost.DamageBoost));
 
@@ -169,6 +171,7 @@ namespace Tests
             scene.Flick(new Vector2(0, 2));
 
             Assert.Equal(0.5f, player.GetBoostValue(Player.Boost.DamageBoost));
+            Assert.Equal(1, player.GetBoostValue(Player.Boost.SpeedBoost));
             Assert.Equal(0, valueWhenOver);
         }
 

@@ -192,7 +192,7 @@ namespace Product.Gameplay
             animator.SetTrigger("reset");
             healthTrigger.ResetComponent();
             SetMana(maxMana);
-            ActivateSkill(SkillType.None, false);
+            ActivateSkill(SkillType.None, true);
             boosts.Clear();
             isAlive = true;
         }
@@ -222,7 +222,7 @@ namespace Product.Gameplay
                 }
             }
             
-            state.FixedUpdate(this);
+            state = state.FixedUpdate(this);
         }
 
         protected void OnCollisionEnter2D(Collision2D collision)
@@ -493,12 +493,6 @@ namespace Product.Gameplay
 
         public void AddBoost(string boost, float percent, int turns, Action OnOver = null)
         {
-            // Zero-turn boosts are never stored.
-            if (turns == 0)
-            {
-                return;
-            }
-            
             var activeBoost = new ActiveBoost()
             {
                 boost = boost,

@@ -5,13 +5,8 @@ namespace Product.Gameplay
     /// </summary>
     public abstract class State<T> where T : IStateHolder<T>
     {
-        /// <summary>
-        /// Sets the holder's state to this one, so a switch takes effect where the result is
-        /// dropped.
-        /// </summary>
         public virtual State<T> EnterState(T holder)
         {
-            holder.state = this;
             return this;
         }
 

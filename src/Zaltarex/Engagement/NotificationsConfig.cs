@@ -11,7 +11,7 @@ namespace Zaltarex.Engagement {
 		public const int DAILY_GIFT_BASE_ID = 100;
 		public const int ENERGY_REPLENISHED_ID = 2;
 		public const int STARTER_PACK_ID = 3;
-		public const int TIMER_STARTER_PACK_ALMOST_OVER_ID = 3;
+		public const int TIMER_STARTER_PACK_ALMOST_OVER_ID = 4;
 		public const int MORE_FROM_ZALTAREX_URL_ID = 5;
 	}
 }
