@@ -123,7 +123,12 @@ namespace Example
         }
 
         /// <summary>
-        /// Runs fixed steps until the ball has stopped and its animation has settled in a loop.
+        /// Whether the ball has stopped and its animation has settled in a loop.
+        /// </summary>
+        public bool Settled => player.SqrSpeed == 0 && skeleton.state.GetCurrent(0).Loop;
+
+        /// <summary>
+        /// Runs fixed steps until the ball has settled.
         /// </summary>
         public void RunUntilStopped()
         {
@@ -131,7 +136,7 @@ namespace Example
             {
                 FixedStep();
             }
-            while (player.SqrSpeed > 0 || !skeleton.state.GetCurrent(0).Loop);
+            while (!Settled);
         }
 
         /// <summary>

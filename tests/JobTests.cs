@@ -115,7 +115,7 @@ namespace Tests
 
             player.OnBeginDrag();
             player.LaunchPlayer(new Vector2(0, 2));
-            StepUntil(scene, () => player.SqrSpeed == 0 && scene.skeleton.state.GetCurrent(0).Loop);
+            StepUntil(scene, () => scene.Settled);
 
             Assert.Equal(new[] { "boost over", "finished", "Stop" }, events.GetRange(0, 3));
             Assert.Equal(0, player.GetBoostValue(Player.Boost.DamageBoost));
