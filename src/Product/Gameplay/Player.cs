@@ -276,17 +276,17 @@ namespace Product.Gameplay
 
             // Damage is truncated after the boost. Damage 10 with a +0.5 boost gives 15, and a
             // boost of -1 or lower gives 0.
-            int damageView = (int)(damage * (1 + GetBoostValue(Boost.DamageBoost)));
+            int damageDealt = (int)(damage * (1 + GetBoostValue(Boost.DamageBoost)));
             if (collideWith is Enemy enemy)
             {
                 // Turning it off then on restarts the effect if it is already showing.
                 damageIndicatorEffect.SetActive(false);
                 damageIndicatorEffect.SetActive(true);
 
-                // Healing uses damageView before the undead bonus. Flat life-on-hit 2 plus 0.2
+                // Healing uses damageDealt before the undead bonus. Flat life-on-hit 2 plus 0.2
                 // steal of 15 gives 5, dealt as negative damage to heal.
                 int healthDiffFlat = (int) MonoSingleton<InventoryManager>.Instance.GetMagicalBonus(ItemBonus.LifeOnHit);
-                healthDiffFlat += (int)(damageView * GetBoostValue(Boost.HealthSteal));
+                healthDiffFlat += (int)(damageDealt * GetBoostValue(Boost.HealthSteal));
                 healthTrigger.Damage(-healthDiffFlat);
 
                 int manaDiff = (int) MonoSingleton<InventoryManager>.Instance.GetMagicalBonus(ItemBonus.ManaOnHit);
@@ -296,7 +296,7 @@ namespace Product.Gameplay
                 {
                     // Rounded, not truncated: 15 × 1.25 = 18.75 becomes 19.
                     float bonus = 1 + MonoSingleton<InventoryManager>.Instance.GetMagicalBonus(ItemBonus.DamageToUndead);
-                    damageView = Mathf.RoundToInt(damageView * bonus);
+                    damageDealt = Mathf.RoundToInt(damageDealt * bonus);
                 }
 
                 SetAnimation(attackAnimation, false);
@@ -305,7 +305,7 @@ namespace Product.Gameplay
                 MathsUtils.SetScaleX(graphicsToFlip, offsetVector.x < 0 ? 1 : -1);
             }
 
-            otherHealthTrigger.Damage(damageView);
+            otherHealthTrigger.Damage(damageDealt);
         }
 
         public void OnBeginDrag()
