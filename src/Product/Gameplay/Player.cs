@@ -300,7 +300,7 @@ namespace Product.Gameplay
                 }
 
                 SetAnimation(attackAnimation, false);
-                Vector3 offsetVector = (enemy.transform.position - transform.position);
+                Vector3 offsetVector = enemy.transform.position - transform.position;
                 // Faces the enemy. OnAnimationComplete sets the scale back to 1.
                 MathsUtils.SetScaleX(graphicsToFlip, offsetVector.x < 0 ? 1 : -1);
             }
@@ -418,8 +418,7 @@ namespace Product.Gameplay
             body.velocity = velocity * speedFinalBoost;
             
             // Recomputed on every launch from current boosts. ResetEntity sets it back to 1.
-            float damageFactor = 1 + GetBoostValue(Boost.DamageReduction);
-            healthTrigger.damageFactor = damageFactor;
+            healthTrigger.damageFactor = 1 + GetBoostValue(Boost.DamageReduction);
             
             // A zero flick returns to Idle without raising OnPlayerPerformAction, clearing the
             // turn indicator or ending dragging.
@@ -607,10 +606,9 @@ namespace Product.Gameplay
         public void SetMana(int mana)
         {
             int old = currentMana;
-            currentMana = mana;
             // Mana stays within 0..maxMana. The event fires only when the clamped value actually
             // changes.
-            currentMana = Mathf.Clamp(currentMana, 0, maxMana);
+            currentMana = Mathf.Clamp(mana, 0, maxMana);
 
             if (currentMana != old && OnManaChanged != null)
             {
